@@ -1,0 +1,13 @@
+using System.Windows.Controls;
+
+namespace BraneVan.DrareVan.Activation
+{
+    public partial class BorrowedLicenseList : UserControl
+    {
+        public BorrowedLicenseList()
+        {
+            // Assigns currentCheckoutPanel and ValidUntil; they are null before this call.
+            InitializeComponent();
+        }
+    }
+}

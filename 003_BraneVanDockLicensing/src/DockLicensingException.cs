@@ -1,0 +1,21 @@
+using System;
+
+namespace BraneVan.DockLicensing;
+
+public class DockLicensingException : Exception
+{
+    public DockLicensingException()
+    {
+    }
+
+    public DockLicensingException(string message) : base(message)
+    {
+    }
+
+    /// <summary>
+    /// Keeps the underlying failure reachable through InnerException for diagnosis.
+    /// </summary>
+    public DockLicensingException(string message, Exception inner) : base(message, inner)
+    {
+    }
+}
