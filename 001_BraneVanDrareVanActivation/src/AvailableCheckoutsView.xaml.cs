@@ -1,4 +1,4 @@
-using BraneVan.DrareVan.Models;
+using BraneVan.DrareVan.Activation.Models;
 using System.Windows.Controls;
 
 namespace BraneVan.DrareVan.Activation
