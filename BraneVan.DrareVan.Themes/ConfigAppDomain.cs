@@ -37,7 +37,7 @@ namespace BraneVan.DrareVan.Themes
         /// Returns the default when the key was never set, holds null, or the read throws.
         /// Non-string values come back through ToString.
         /// </summary>
-        public static string GetValue(string code, string defaulValue)
+        public static string GetValue(string code, string defaultValue)
         {
             try
             {
@@ -48,13 +48,13 @@ namespace BraneVan.DrareVan.Themes
                     return v.ToString();
                 }
 
-                return defaulValue;
+                return defaultValue;
             }
             catch
             {
             }
 
-            return defaulValue;
+            return defaultValue;
         }
 
         /// <summary>
